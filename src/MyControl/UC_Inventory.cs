@@ -241,6 +241,8 @@ namespace WELTELIO.ChinaUnicomInventory.UI.MyControl
 
         private void btnCalculation_Click(object sender, EventArgs e)
         {
+            decimal amount = this.inventoryService.Calculation(this.cbScheme.SelectedIndex + 1);
+            MessageBox.Show(string.Format("合计：{0}", amount.ToString("￥0.00元")), "计算价格", MessageBoxButtons.OK);
         }
 
         private void btnExport_Click(object sender, EventArgs e)
@@ -257,6 +259,8 @@ namespace WELTELIO.ChinaUnicomInventory.UI.MyControl
                 this.simService.TS_TaskStatusLable += new TS_TaskStatusLableHandler(this.ON_TS_TaskStatusLable);
                 this.simService.TS_ExecuteStatusLable += new TS_ExecuteStatusLableHandler(this.ON_TS_ExecuteStatusLable);
                 this.simService.TS_ProgressBar += new TS_ProgressBarHandler(this.ON_TS_ProgressBar);
+                MyExport myExport = this.simService.Export;
+                myExport.BeginInvoke(selectedIndex + 1, selectedPath, new AsyncCallback(this.ExportComplete), myExport);
             }
         }
 
@@ -297,10 +301,9 @@ namespace WELTELIO.ChinaUnicomInventory.UI.MyControl
         }
 
         /// <summary>
-        /// Selecting fires before the switch, so FillTabPage reads the index of the tab being left
-        /// rather than the tab being opened.
+        /// Selected fires after the switch, so FillTabPage reads the index of the tab being opened.
         /// </summary>
-        private void tcRatePlan_Selecting(object sender, TabControlCancelEventArgs e)
+        private void tcRatePlan_Selected(object sender, TabControlEventArgs e)
         {
             this.FillTabPage();
         }
@@ -347,7 +350,7 @@ namespace WELTELIO.ChinaUnicomInventory.UI.MyControl
             this.tcRatePlan.ShowToolTips = true;
             this.tcRatePlan.Size = new Size(480, 330);
             this.tcRatePlan.TabIndex = 1;
-            this.tcRatePlan.Selecting += new TabControlCancelEventHandler(this.tcRatePlan_Selecting);
+            this.tcRatePlan.Selected += new TabControlEventHandler(this.tcRatePlan_Selected);
             this.tpScheme1.Controls.Add(this.pager1);
             this.tpScheme1.Controls.Add(this.dataGridView1);
             this.tpScheme1.Location = new Point(4, 22);
