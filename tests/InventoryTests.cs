@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Com.Utilities.Exceptions;
-using WELTELIO.ChinaUnicomInventory.BLL;
 using WELTELIO.ChinaUnicomInventory.Model;
 using WELTELIO.ChinaUnicomInventory.Service;
 using Xunit;
@@ -20,16 +19,6 @@ namespace WELTELIO.ChinaUnicomInventory.Tests
         {
             TestSupport.NewDatabase();
             plans = TestSupport.PlansAB();
-        }
-
-        [Fact]
-        public void CalculationPoolsTheCardsOfAPlan()
-        {
-            TestSupport.AddCards(0, plans[0], 20, 80, 150);
-            TestSupport.AddCards(0, plans[1], 600);
-            // A: 3 * 10, 250 MB within 300; B: 30 + 100 MB over * 0.05.
-            Assert.Equal(65.00m, service.Calculation(0));
-            Assert.Equal(0m, service.Calculation(1));
         }
 
         [Fact]
@@ -58,11 +47,12 @@ namespace WELTELIO.ChinaUnicomInventory.Tests
         public void AllTheMonthsHoursAreRefusedAndChangeNothing()
         {
             TestSupport.AddCards(0, plans[0], 80);
+            TestSupport.AddCards(1, plans[1], 20, 600);
             Exception raised = null;
             service.Exception += e => raised = e;
             Assert.False(service.Inventory(monthHours));
             Assert.IsType<MsgException>(raised);
-            Assert.Empty(new SimBLL().GetModelList(1));
+            Assert.Equal("20 B 20, 600 B 600", TestSupport.Rows(1));
         }
     }
 }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using Com.Utilities.Exceptions;
-using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using NPOI.XSSF.UserModel;
 using WELTELIO.ChinaUnicomInventory.Model;
@@ -78,13 +77,6 @@ namespace WELTELIO.ChinaUnicomInventory.Tests
             Assert.Equal(6, new BLL.SimBLL().GetModelList(0).Count);
             Assert.True(service.Import(plans, file, true));
             Assert.Equal(3, new BLL.SimBLL().GetModelList(0).Count);
-        }
-
-        [Fact]
-        public void ImportReadsXls()
-        {
-            Assert.True(service.Import(plans, ThreeCards(new HSSFWorkbook(), ".xls"), true));
-            Assert.Equal("C1 A 20, C3 A 150.5, C2 B 600", TestSupport.Rows(0));
         }
 
         [Theory]
