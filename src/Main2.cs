@@ -458,6 +458,12 @@ namespace WELTELIO.ChinaUnicomInventory.UI
 
         private void ExportComplete(IAsyncResult parameter)
         {
+            if (this.InvokeRequired)
+            {
+                // The callback runs on a thread-pool thread; the box is shown from the UI thread.
+                this.BeginInvoke(new AsyncCallback(ExportComplete), parameter);
+                return;
+            }
             MyExport export = (MyExport)parameter.AsyncState;
 
             string filePath;

@@ -270,6 +270,11 @@ namespace WELTELIO.ChinaUnicomInventory.UI.MyControl
         /// </summary>
         private void ExportComplete(IAsyncResult parameter)
         {
+            if (this.InvokeRequired)
+            {
+                this.BeginInvoke(new AsyncCallback(this.ExportComplete), parameter);
+                return;
+            }
             DialogResult dialogResult = MessageBox.Show("您确定要打开文件夹吗?", "导出", MessageBoxButtons.OKCancel);
             if (dialogResult == DialogResult.OK)
             {
