@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -18,6 +20,21 @@ namespace WELTELIO.ChinaUnicomInventory.Tests
         private static string Usages(TabPage page)
         {
             return string.Join(" ", ((List<Sim>)Grid(page).DataSource).Select(s => s.CycleToDateUsage));
+        }
+
+        /// <summary>
+        /// A left click on the check box column's header, sent to the grid as the window messages
+        /// of a real click.
+        /// </summary>
+        private static void ClickHeader(DataGridView grid)
+        {
+            Rectangle header = grid.GetCellDisplayRectangle(0, -1, false);
+            IntPtr point = (IntPtr)((header.Y + header.Height / 2) << 16 | (header.X + header.Width / 2));
+            MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
+            foreach (int message in new[] { 0x201, 0x202 })
+            {
+                wndProc.Invoke(grid, new object[] { Message.Create(grid.Handle, message, (IntPtr)(message == 0x201 ? 1 : 0), point) });
+            }
         }
 
         [Fact]
@@ -43,9 +60,10 @@ namespace WELTELIO.ChinaUnicomInventory.Tests
                 Assert.Equal("20 80 600", Usages(tabs.TabPages[1]));
 
                 DataGridView grid = Grid(tabs.TabPages[1]);
-                MethodInfo click = typeof(DataGridViewCell).GetMethod("OnMouseClick", BindingFlags.NonPublic | BindingFlags.Instance);
-                click.Invoke(grid.Columns[0].HeaderCell, new object[] { new DataGridViewCellMouseEventArgs(0, -1, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)) });
+                ClickHeader(grid);
                 Assert.All(grid.Rows.Cast<DataGridViewRow>(), r => Assert.Equal(true, r.Cells[0].Value));
+                ClickHeader(grid);
+                Assert.All(grid.Rows.Cast<DataGridViewRow>(), r => Assert.Equal(false, r.Cells[0].Value));
             }
         }
     }

@@ -29,15 +29,32 @@ namespace WELTELIO.ChinaUnicomInventory.Common
             CheckBoxRenderer.DrawCheckBox(graphics, location, state);
         }
 
-        protected override void OnMouseClick(DataGridViewCellMouseEventArgs e)
+        /// <summary>
+        /// The click is taken from the grid's ColumnHeaderMouseClick, which .NET and Mono both
+        /// raise; Mono never calls a header cell's own OnMouseClick.
+        /// </summary>
+        protected override void OnDataGridViewChanged()
         {
+            base.OnDataGridViewChanged();
+            if (this.DataGridView != null)
+            {
+                this.DataGridView.ColumnHeaderMouseClick -= this.DataGridView_ColumnHeaderMouseClick;
+                this.DataGridView.ColumnHeaderMouseClick += this.DataGridView_ColumnHeaderMouseClick;
+            }
+        }
+
+        private void DataGridView_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            if (e.ColumnIndex != this.ColumnIndex)
+            {
+                return;
+            }
             isChecked = !isChecked;
             if (OnCheckBoxClicked != null)
             {
                 OnCheckBoxClicked(this.DataGridView, isChecked);
             }
             this.DataGridView.InvalidateCell(this);
-            base.OnMouseClick(e);
         }
     }
 }
