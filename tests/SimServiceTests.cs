@@ -28,8 +28,9 @@ namespace WELTELIO.ChinaUnicomInventory.Tests
             service.Exception += e => raised = e;
         }
 
-        private static string Write(IWorkbook workbook, string extension, params object[][] rows)
+        private static string Write(params object[][] rows)
         {
+            IWorkbook workbook = new XSSFWorkbook();
             ISheet sheet = workbook.CreateSheet("设备");
             for (int r = 0; r < rows.Length; r++)
             {
@@ -46,7 +47,7 @@ namespace WELTELIO.ChinaUnicomInventory.Tests
                     }
                 }
             }
-            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + extension);
+            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xlsx");
             using (FileStream stream = File.Create(path))
             {
                 workbook.Write(stream);
@@ -54,15 +55,15 @@ namespace WELTELIO.ChinaUnicomInventory.Tests
             return path;
         }
 
-        private static string ThreeCards(IWorkbook workbook, string extension)
+        private static string ThreeCards()
         {
-            return Write(workbook, extension, Header, new object[] { "A", "C1", 20 }, new object[] { "B", "C2", 600 }, new object[] { "A", "C3", 150.5 });
+            return Write(Header, new object[] { "A", "C1", 20 }, new object[] { "B", "C2", 600 }, new object[] { "A", "C3", 150.5 });
         }
 
         [Fact]
         public void ImportStoresTheCardsAsScheme0()
         {
-            Assert.True(service.Import(plans, ThreeCards(new XSSFWorkbook(), ".xlsx"), true));
+            Assert.True(service.Import(plans, ThreeCards(), true));
             Assert.Equal("C1 A 20, C3 A 150.5, C2 B 600", TestSupport.Rows(0));
             // A: 2 * 10, 170.5 MB within 200; B: 30 + 100 MB over * 0.05.
             Assert.Equal(55.00m, new InventoryService().Calculation(0));
@@ -71,7 +72,7 @@ namespace WELTELIO.ChinaUnicomInventory.Tests
         [Fact]
         public void ImportReplacesOrAddsToEarlierCards()
         {
-            string file = ThreeCards(new XSSFWorkbook(), ".xlsx");
+            string file = ThreeCards();
             service.Import(plans, file, true);
             Assert.True(service.Import(plans, file, false));
             Assert.Equal(6, new BLL.SimBLL().GetModelList(0).Count);
@@ -85,7 +86,7 @@ namespace WELTELIO.ChinaUnicomInventory.Tests
         public void ImportRefusesAnUnknownPlanOrAMissingColumn(string planHeader, string plan, string message)
         {
             TestSupport.AddCards(0, plans[0], 5);
-            string file = Write(new XSSFWorkbook(), ".xlsx", new object[] { "ICCID", "周期累计用量(MB)", planHeader }, new object[] { "C1", 20, "A" }, new object[] { "C2", 30, plan });
+            string file = Write(new object[] { "ICCID", "周期累计用量(MB)", planHeader }, new object[] { "C1", 20, "A" }, new object[] { "C2", 30, plan });
             Assert.False(service.Import(plans, file, true));
             Assert.Equal(message, Assert.IsType<MsgException>(raised).Message);
             Assert.Equal("5 A 5", TestSupport.Rows(0));
