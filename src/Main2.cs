@@ -94,7 +94,7 @@ namespace WELTELIO.ChinaUnicomInventory.UI
                 if (ofd.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
                     string fileName = ofd.SafeFileName;
-                    string tempPath = Environment.CurrentDirectory + @"\_temp\";
+                    string tempPath = Application.StartupPath + @"\_temp\";
                     if (!Directory.Exists(tempPath))
                     {
                         Directory.CreateDirectory(tempPath);

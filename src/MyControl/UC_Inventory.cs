@@ -231,8 +231,11 @@ namespace WELTELIO.ChinaUnicomInventory.UI.MyControl
 
         private void btnCreate_Click(object sender, EventArgs e)
         {
-            // Each click adds the handlers again, so after n clicks every status update is
-            // forwarded n times.
+            // The handlers are removed first, so each status update is forwarded once however
+            // often the button is clicked.
+            this.inventoryService.TS_TaskStatusLable -= new TS_TaskStatusLableHandler(this.ON_TS_TaskStatusLable);
+            this.inventoryService.TS_ExecuteStatusLable -= new TS_ExecuteStatusLableHandler(this.ON_TS_ExecuteStatusLable);
+            this.inventoryService.TS_ProgressBar -= new TS_ProgressBarHandler(this.ON_TS_ProgressBar);
             this.inventoryService.TS_TaskStatusLable += new TS_TaskStatusLableHandler(this.ON_TS_TaskStatusLable);
             this.inventoryService.TS_ExecuteStatusLable += new TS_ExecuteStatusLableHandler(this.ON_TS_ExecuteStatusLable);
             this.inventoryService.TS_ProgressBar += new TS_ProgressBarHandler(this.ON_TS_ProgressBar);
@@ -256,6 +259,9 @@ namespace WELTELIO.ChinaUnicomInventory.UI.MyControl
             {
                 string selectedPath = folderBrowserDialog.SelectedPath;
                 int selectedIndex = this.cbScheme.SelectedIndex;
+                this.simService.TS_TaskStatusLable -= new TS_TaskStatusLableHandler(this.ON_TS_TaskStatusLable);
+                this.simService.TS_ExecuteStatusLable -= new TS_ExecuteStatusLableHandler(this.ON_TS_ExecuteStatusLable);
+                this.simService.TS_ProgressBar -= new TS_ProgressBarHandler(this.ON_TS_ProgressBar);
                 this.simService.TS_TaskStatusLable += new TS_TaskStatusLableHandler(this.ON_TS_TaskStatusLable);
                 this.simService.TS_ExecuteStatusLable += new TS_ExecuteStatusLableHandler(this.ON_TS_ExecuteStatusLable);
                 this.simService.TS_ProgressBar += new TS_ProgressBarHandler(this.ON_TS_ProgressBar);
@@ -275,12 +281,12 @@ namespace WELTELIO.ChinaUnicomInventory.UI.MyControl
                 this.BeginInvoke(new AsyncCallback(this.ExportComplete), parameter);
                 return;
             }
+            MyExport myExport = (MyExport)parameter.AsyncState;
+            string text = myExport.EndInvoke(parameter);
             DialogResult dialogResult = MessageBox.Show("您确定要打开文件夹吗?", "导出", MessageBoxButtons.OKCancel);
             if (dialogResult == DialogResult.OK)
             {
                 ProcessStartInfo processStartInfo = new ProcessStartInfo("Explorer.exe");
-                MyExport myExport = (MyExport)parameter.AsyncState;
-                string text = myExport.EndInvoke(parameter);
                 processStartInfo.Arguments = "/e,/select," + text;
                 Process.Start(processStartInfo);
             }
