@@ -66,5 +66,32 @@ namespace WELTELIO.ChinaUnicomInventory.Tests
                 Assert.All(grid.Rows.Cast<DataGridViewRow>(), r => Assert.Equal(false, r.Cells[0].Value));
             }
         }
+
+        [Fact]
+        public void NoPlansGiveNoTabs()
+        {
+            TestSupport.NewDatabase();
+            Assert.Empty(TestSupport.Field<TabControl>(new UC_Inventory(), "tcRatePlan").TabPages);
+        }
+
+        [Fact]
+        public void AnotherSchemeLoadsAPageWithinItsOwnRows()
+        {
+            TestSupport.NewDatabase();
+            RatePlan plan = TestSupport.PlansAB()[0];
+            TestSupport.AddCards(1, plan, Enumerable.Range(1, 45).Select(i => (decimal)i).ToArray());
+            TestSupport.AddCards(2, plan, 46, 47);
+            using (Form form = new Form())
+            {
+                UC_Inventory control = new UC_Inventory();
+                form.Controls.Add(control);
+                form.Show();
+                TabPage tab = TestSupport.Field<TabControl>(control, "tcRatePlan").TabPages[0];
+                TestSupport.Field<Button>(tab.Controls.OfType<Pager>().Single(), "btnLast").PerformClick();
+                Assert.Equal("41 42 43 44 45", Usages(tab));
+                TestSupport.Field<ComboBox>(control, "cbScheme").SelectedIndex = 1;
+                Assert.Equal("46 47", Usages(tab));
+            }
+        }
     }
 }

@@ -92,6 +92,11 @@ namespace WELTELIO.ChinaUnicomInventory.UI.MyControl
             // The tab index doubles as the suffix in the grid and pager names, so tab 2 looks for
             // "dg-2" and "pager-2"; a missing pair is built once and later reused.
             int selectedIndex = this.tcRatePlan.SelectedIndex;
+            // With no rate plans there is no tab to fill.
+            if (selectedIndex < 0)
+            {
+                return;
+            }
             TabPage tabPage = (TabPage)this.tcRatePlan.Controls[selectedIndex];
             Control[] controls = tabPage.Controls.Find("dg-" + selectedIndex, true);
             Control[] controls2 = tabPage.Controls.Find("pager-" + selectedIndex, true);
@@ -121,7 +126,14 @@ namespace WELTELIO.ChinaUnicomInventory.UI.MyControl
             // Load reads the current pager's page and size, so this.pager and this.dg must already
             // point at the selected tab's controls before it runs.
             this.pager.NMax = this.Load();
+            int pageCurrent = this.pager.PageCurrent;
             this.pager.Bind();
+            // A page kept from another scheme may lie past this one's last page; Bind brings it
+            // back in range, and the page it gives is loaded.
+            if (this.pager.PageCurrent < pageCurrent)
+            {
+                this.Load();
+            }
         }
 
         private int Load()
