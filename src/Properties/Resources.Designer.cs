@@ -46,8 +46,8 @@ namespace WELTELIO.ChinaUnicomInventory.UI.Properties
         {
             get
             {
-                object @object = Resources.ResourceManager.GetObject("优化", Resources.resourceCulture);
-                return (Bitmap)@object;
+                object obj = Resources.ResourceManager.GetObject("优化", Resources.resourceCulture);
+                return (Bitmap)obj;
             }
         }
 
@@ -55,8 +55,8 @@ namespace WELTELIO.ChinaUnicomInventory.UI.Properties
         {
             get
             {
-                object @object = Resources.ResourceManager.GetObject("导入", Resources.resourceCulture);
-                return (Bitmap)@object;
+                object obj = Resources.ResourceManager.GetObject("导入", Resources.resourceCulture);
+                return (Bitmap)obj;
             }
         }
 
@@ -64,8 +64,8 @@ namespace WELTELIO.ChinaUnicomInventory.UI.Properties
         {
             get
             {
-                object @object = Resources.ResourceManager.GetObject("导出", Resources.resourceCulture);
-                return (Bitmap)@object;
+                object obj = Resources.ResourceManager.GetObject("导出", Resources.resourceCulture);
+                return (Bitmap)obj;
             }
         }
 
@@ -73,8 +73,8 @@ namespace WELTELIO.ChinaUnicomInventory.UI.Properties
         {
             get
             {
-                object @object = Resources.ResourceManager.GetObject("系统设置", Resources.resourceCulture);
-                return (Bitmap)@object;
+                object obj = Resources.ResourceManager.GetObject("系统设置", Resources.resourceCulture);
+                return (Bitmap)obj;
             }
         }
 
@@ -82,8 +82,8 @@ namespace WELTELIO.ChinaUnicomInventory.UI.Properties
         {
             get
             {
-                object @object = Resources.ResourceManager.GetObject("续费", Resources.resourceCulture);
-                return (Bitmap)@object;
+                object obj = Resources.ResourceManager.GetObject("续费", Resources.resourceCulture);
+                return (Bitmap)obj;
             }
         }
 
@@ -91,8 +91,8 @@ namespace WELTELIO.ChinaUnicomInventory.UI.Properties
         {
             get
             {
-                object @object = Resources.ResourceManager.GetObject("联通小掌柜", Resources.resourceCulture);
-                return (Icon)@object;
+                object obj = Resources.ResourceManager.GetObject("联通小掌柜", Resources.resourceCulture);
+                return (Icon)obj;
             }
         }
 
@@ -100,8 +100,8 @@ namespace WELTELIO.ChinaUnicomInventory.UI.Properties
         {
             get
             {
-                object @object = Resources.ResourceManager.GetObject("资费计划", Resources.resourceCulture);
-                return (Bitmap)@object;
+                object obj = Resources.ResourceManager.GetObject("资费计划", Resources.resourceCulture);
+                return (Bitmap)obj;
             }
         }
 
@@ -109,8 +109,8 @@ namespace WELTELIO.ChinaUnicomInventory.UI.Properties
         {
             get
             {
-                object @object = Resources.ResourceManager.GetObject("退出", Resources.resourceCulture);
-                return (Bitmap)@object;
+                object obj = Resources.ResourceManager.GetObject("退出", Resources.resourceCulture);
+                return (Bitmap)obj;
             }
         }
 
