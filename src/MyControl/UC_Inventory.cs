@@ -77,12 +77,12 @@ namespace WELTELIO.ChinaUnicomInventory.UI.MyControl
             // Clearing drops the three designer tabs, leaving exactly one tab per rate plan in
             // ratePlans order.
             this.tcRatePlan.Controls.Clear();
-            foreach (RatePlan current in this.ratePlans)
+            foreach (RatePlan ratePlan in this.ratePlans)
             {
-                TabPage value = new TabPage();
-                value.Text = current.RatePlanName;
-                value.ToolTipText = "12";
-                this.tcRatePlan.Controls.Add(value);
+                TabPage tabPage = new TabPage();
+                tabPage.Text = ratePlan.RatePlanName;
+                tabPage.ToolTipText = "12";
+                this.tcRatePlan.Controls.Add(tabPage);
             }
             this.FillTabPage();
         }
@@ -98,12 +98,12 @@ namespace WELTELIO.ChinaUnicomInventory.UI.MyControl
                 return;
             }
             TabPage tabPage = (TabPage)this.tcRatePlan.Controls[selectedIndex];
-            Control[] controls = tabPage.Controls.Find("dg-" + selectedIndex, true);
-            Control[] controls2 = tabPage.Controls.Find("pager-" + selectedIndex, true);
-            base.SuspendLayout();
+            Control[] grids = tabPage.Controls.Find("dg-" + selectedIndex, true);
+            Control[] pagers = tabPage.Controls.Find("pager-" + selectedIndex, true);
+            this.SuspendLayout();
             // A new pager's paging event is hooked only when the pager is created, so each pager
             // carries exactly one handler however often the tab is revisited.
-            if (controls2.Count<Control>() == 0)
+            if (pagers.Length == 0)
             {
                 this.pager = this.InitPager(selectedIndex);
                 tabPage.Controls.Add(this.pager);
@@ -111,18 +111,18 @@ namespace WELTELIO.ChinaUnicomInventory.UI.MyControl
             }
             else
             {
-                this.pager = (Pager)controls2[0];
+                this.pager = (Pager)pagers[0];
             }
-            if (controls.Count<Control>() == 0)
+            if (grids.Length == 0)
             {
                 this.dg = this.InitDataGrid(selectedIndex);
                 tabPage.Controls.Add(this.dg);
             }
             else
             {
-                this.dg = (DataGridView)controls[0];
+                this.dg = (DataGridView)grids[0];
             }
-            base.ResumeLayout(false);
+            this.ResumeLayout(false);
             // Load reads the current pager's page and size, so this.pager and this.dg must already
             // point at the selected tab's controls before it runs.
             this.pager.NMax = this.Load();
@@ -141,13 +141,13 @@ namespace WELTELIO.ChinaUnicomInventory.UI.MyControl
             // Combo box indexes 0..2 map to stored scheme numbers 1..3, for example the third
             // entry "平均法" queries [Scheme]=3.
             int scheme = this.cbScheme.SelectedIndex + 1;
-            int num;
+            int recordCount;
             // The filter pairs the scheme from the combo box with the rate plan whose position in
             // ratePlans matches the selected tab, so tab order must stay the same as ratePlans
-            // order; the total row count comes back through num.
-            List<Sim> source = this.bllSim.GetModelList(this.pager.PageCurrent, this.pager.PageSize, string.Format("[Scheme]={0} AND [SuggestionRatePlanID]={1}", scheme, this.ratePlans[this.tcRatePlan.SelectedIndex].RatePlanID), "", out num);
-            this.dg.DataSource = source;
-            return num;
+            // order; the total row count comes back through recordCount.
+            List<Sim> sims = this.bllSim.GetModelList(this.pager.PageCurrent, this.pager.PageSize, string.Format("[Scheme]={0} AND [SuggestionRatePlanID]={1}", scheme, this.ratePlans[this.tcRatePlan.SelectedIndex].RatePlanID), "", out recordCount);
+            this.dg.DataSource = sims;
+            return recordCount;
         }
 
         private DataGridView InitDataGrid(int tabIndex)
@@ -172,29 +172,29 @@ namespace WELTELIO.ChinaUnicomInventory.UI.MyControl
             cell.OnCheckBoxClicked += new CheckBoxClickedHandler(this.cbHeader_OnCheckBoxClicked);
             dataGridViewCheckBoxColumn.Width = 30;
             dg.Columns.Add(dataGridViewCheckBoxColumn);
-            DataGridViewTextBoxColumn item = new DataGridViewTextBoxColumn
+            DataGridViewTextBoxColumn simIdColumn = new DataGridViewTextBoxColumn
             {
                 HeaderText = "编号",
                 DataPropertyName = "SimID",
                 ReadOnly = true
             };
-            dg.Columns.Add(item);
-            DataGridViewTextBoxColumn item2 = new DataGridViewTextBoxColumn
+            dg.Columns.Add(simIdColumn);
+            DataGridViewTextBoxColumn iccidColumn = new DataGridViewTextBoxColumn
             {
                 HeaderText = "ICCID",
                 DataPropertyName = "ICCID",
                 Width = 150,
                 ReadOnly = true
             };
-            dg.Columns.Add(item2);
-            DataGridViewTextBoxColumn item3 = new DataGridViewTextBoxColumn
+            dg.Columns.Add(iccidColumn);
+            DataGridViewTextBoxColumn usageColumn = new DataGridViewTextBoxColumn
             {
                 HeaderText = "周期累计用量(MB)",
                 DataPropertyName = "CycleToDateUsage",
                 Width = 150,
                 ReadOnly = true
             };
-            dg.Columns.Add(item3);
+            dg.Columns.Add(usageColumn);
             dg.AutoGenerateColumns = false;
         }
 
@@ -206,11 +206,7 @@ namespace WELTELIO.ChinaUnicomInventory.UI.MyControl
         {
             DataGridView dgView = sender as DataGridView;
             dgView.EndEdit();
-            (from DataGridViewRow t in dgView.Rows
-             select t).ToList<DataGridViewRow>().ForEach(delegate(DataGridViewRow t)
-             {
-                 t.Cells[0].Value = state;
-             });
+            dgView.Rows.Cast<DataGridViewRow>().ToList().ForEach(t => t.Cells[0].Value = state);
         }
 
         /// <summary>
@@ -294,12 +290,12 @@ namespace WELTELIO.ChinaUnicomInventory.UI.MyControl
                 return;
             }
             MyExport myExport = (MyExport)parameter.AsyncState;
-            string text = myExport.EndInvoke(parameter);
+            string filePath = myExport.EndInvoke(parameter);
             DialogResult dialogResult = MessageBox.Show("您确定要打开文件夹吗?", "导出", MessageBoxButtons.OKCancel);
             if (dialogResult == DialogResult.OK)
             {
                 ProcessStartInfo processStartInfo = new ProcessStartInfo("Explorer.exe");
-                processStartInfo.Arguments = "/e,/select," + text;
+                processStartInfo.Arguments = "/e,/select," + filePath;
                 Process.Start(processStartInfo);
             }
         }
@@ -362,7 +358,7 @@ namespace WELTELIO.ChinaUnicomInventory.UI.MyControl
             this.tpScheme1.SuspendLayout();
             this.panel2.SuspendLayout();
             ((ISupportInitialize)this.dataGridView1).BeginInit();
-            base.SuspendLayout();
+            this.SuspendLayout();
             this.tcRatePlan.Anchor = (AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Bottom | AnchorStyles.Top);
             this.tcRatePlan.Controls.Add(this.tpScheme1);
             this.tcRatePlan.Controls.Add(this.tpScheme2);
@@ -455,19 +451,19 @@ namespace WELTELIO.ChinaUnicomInventory.UI.MyControl
             this.dataGridView1.RowTemplate.Height = 23;
             this.dataGridView1.Size = new Size(466, 298);
             this.dataGridView1.TabIndex = 0;
-            base.AutoScaleDimensions = new SizeF(6f, 12f);
-            base.AutoScaleMode = AutoScaleMode.Font;
-            base.Controls.Add(this.panel2);
-            base.Controls.Add(this.tcRatePlan);
-            base.Name = "UC_Inventory";
-            base.Size = new Size(500, 400);
+            this.AutoScaleDimensions = new SizeF(6F, 12F);
+            this.AutoScaleMode = AutoScaleMode.Font;
+            this.Controls.Add(this.panel2);
+            this.Controls.Add(this.tcRatePlan);
+            this.Name = "UC_Inventory";
+            this.Size = new Size(500, 400);
             this.tcRatePlan.ResumeLayout(false);
             this.tpScheme1.ResumeLayout(false);
             this.panel2.ResumeLayout(false);
             ((ISupportInitialize)this.dataGridView1).EndInit();
-            base.ResumeLayout(false);
+            this.ResumeLayout(false);
         }
 
-        public delegate string MyExport(int scheme, string fielName);
+        public delegate string MyExport(int scheme, string fileName);
     }
 }
