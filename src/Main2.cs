@@ -7,7 +7,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using WELTELIO.ChinaUnicomInventory.UI;
 using System.Diagnostics;
 using Com.Utilities.Exceptions;
 using System.Drawing;
@@ -16,7 +15,7 @@ namespace WELTELIO.ChinaUnicomInventory.UI
 {
     public partial class Main2 : Form
     {
-        BLL.SimBLL bllSim = new SimBLL();
+        SimBLL bllSim = new SimBLL();
         SimService simService = new SimService();
         InventoryService inventoryService = new InventoryService();
 
@@ -124,7 +123,7 @@ namespace WELTELIO.ChinaUnicomInventory.UI
             // Refreshes the unchanged total (scheme 0) first, then reloads the three scheme grids
             // on page 1. Each call posts its own message to the UI thread, and they run in the
             // order they were posted, so scheme 0's total is set before the scheme grids.
-            MySimChangeHandle h = new MySimChangeHandle(SimChangeHandle1);
+            MySimChangeHandle h = new MySimChangeHandle(SimImportChangeHandle);
             h.Invoke(0);
             h.Invoke(1);
             h.Invoke(2);
@@ -133,19 +132,19 @@ namespace WELTELIO.ChinaUnicomInventory.UI
 
         public delegate void MySimChangeHandle(int scheme);
 
-        public void SimChangeHandle1(int scheme)
+        public void SimImportChangeHandle(int scheme)
         {
             DataGridView dg;
             Pager pager;
             Label lblExport;
-            GetSchemelControl(scheme, out dg, out pager, out lblExport);
+            GetSchemeControl(scheme, out dg, out pager, out lblExport);
 
             if (this.InvokeRequired)
             {
                 // The service callbacks run on a thread-pool thread, so this re-posts itself to
                 // the UI thread with the same scheme and returns; everything below touches
                 // controls and only runs on the UI thread.
-                this.BeginInvoke(new Main2.MySimChangeHandle(this.SimChangeHandle1), scheme);
+                this.BeginInvoke(new MySimChangeHandle(this.SimImportChangeHandle), scheme);
                 return;
             }
             switch (scheme)
@@ -210,11 +209,11 @@ namespace WELTELIO.ChinaUnicomInventory.UI
             DataGridView dg;
             Pager pager;
             Label lblExport;
-            GetSchemelControl(scheme, out dg, out pager, out lblExport);
+            GetSchemeControl(scheme, out dg, out pager, out lblExport);
 
             if (this.InvokeRequired)
             {
-                this.BeginInvoke(new Main2.MySimChangeHandle(this.SimChangeHandle), scheme);
+                this.BeginInvoke(new MySimChangeHandle(this.SimChangeHandle), scheme);
                 return;
             }
             switch (scheme)
@@ -262,7 +261,7 @@ namespace WELTELIO.ChinaUnicomInventory.UI
             DataGridView dg;
             Pager pager;
             Label lblExport;
-            GetSchemelControl(scheme, out dg, out pager, out lblExport);
+            GetSchemeControl(scheme, out dg, out pager, out lblExport);
 
             // Columns are added in code, and AutoGenerateColumns is then switched off, so only
             // ICCID, usage and suggested plan are shown from the bound Sim list. This runs once
@@ -345,7 +344,7 @@ namespace WELTELIO.ChinaUnicomInventory.UI
             return RecordCount;
         }
 
-        private void GetSchemelControl(int scheme, out DataGridView dg, out Pager pager, out Label lbl)
+        private void GetSchemeControl(int scheme, out DataGridView dg, out Pager pager, out Label lbl)
         {
             dg = null;
             pager = null;
@@ -387,26 +386,26 @@ namespace WELTELIO.ChinaUnicomInventory.UI
 
         private void InitDataGridColumn(DataGridView dg)
         {
-            DataGridViewTextBoxColumn column2 = new DataGridViewTextBoxColumn();
-            column2.HeaderText = "ICCID";
-            column2.DataPropertyName = "ICCID";
-            column2.Width = 130;
-            column2.ReadOnly = true;
-            dg.Columns.Add(column2);
+            DataGridViewTextBoxColumn iccidColumn = new DataGridViewTextBoxColumn();
+            iccidColumn.HeaderText = "ICCID";
+            iccidColumn.DataPropertyName = "ICCID";
+            iccidColumn.Width = 130;
+            iccidColumn.ReadOnly = true;
+            dg.Columns.Add(iccidColumn);
 
-            DataGridViewTextBoxColumn column3 = new DataGridViewTextBoxColumn();
-            column3.HeaderText = "周期累计用量(MB)";
-            column3.DataPropertyName = "CycleToDateUsage";
-            column3.Width = 130;
-            column3.ReadOnly = true;
-            dg.Columns.Add(column3);
+            DataGridViewTextBoxColumn usageColumn = new DataGridViewTextBoxColumn();
+            usageColumn.HeaderText = "周期累计用量(MB)";
+            usageColumn.DataPropertyName = "CycleToDateUsage";
+            usageColumn.Width = 130;
+            usageColumn.ReadOnly = true;
+            dg.Columns.Add(usageColumn);
 
-            DataGridViewTextBoxColumn column4 = new DataGridViewTextBoxColumn();
-            column4.HeaderText = "资费计划";
-            column4.DataPropertyName = "SuggestionRatePlanName";
-            column4.Width = 200;
-            column4.ReadOnly = true;
-            dg.Columns.Add(column4);
+            DataGridViewTextBoxColumn ratePlanColumn = new DataGridViewTextBoxColumn();
+            ratePlanColumn.HeaderText = "资费计划";
+            ratePlanColumn.DataPropertyName = "SuggestionRatePlanName";
+            ratePlanColumn.Width = 200;
+            ratePlanColumn.ReadOnly = true;
+            dg.Columns.Add(ratePlanColumn);
 
             dg.AutoGenerateColumns = false;
         }
@@ -484,7 +483,7 @@ namespace WELTELIO.ChinaUnicomInventory.UI
             }
         }
 
-        public delegate bool MyImport(List<RatePlan> ratePlans, string fielName, bool deleteHhistoricalData);
+        public delegate bool MyImport(List<RatePlan> ratePlans, string fileName, bool deleteHistoricalData);
         public delegate bool MyInventory(int surplHours);
 
 

@@ -23,13 +23,13 @@ namespace WELTELIO.ChinaUnicomInventory.Service
         /// Stores every row of the first sheet that has an ICCID as a scheme-0 card on the plan
         /// named in it. A missing column or an unknown plan stores nothing.
         /// </summary>
-        public bool Import(List<RatePlan> ratePlans, string fielName, bool deleteHhistoricalData)
+        public bool Import(List<RatePlan> ratePlans, string fileName, bool deleteHistoricalData)
         {
             try
             {
                 ShowStatus("上传设备信息", "正在读取文件", 0);
                 ISheet sheet;
-                using (FileStream stream = File.OpenRead(fielName))
+                using (FileStream stream = File.OpenRead(fileName))
                 {
                     sheet = WorkbookFactory.Create(stream).GetSheetAt(0);
                 }
@@ -54,7 +54,7 @@ namespace WELTELIO.ChinaUnicomInventory.Service
                     ShowStatus("上传设备信息", string.Format("正在读取第{0}行", i), i * 80 / sheet.LastRowNum);
                 }
                 ShowStatus("上传设备信息", "正在保存", 90);
-                bllSim.Add(sims, deleteHhistoricalData ? 0 : (int?)null);
+                bllSim.Add(sims, deleteHistoricalData ? 0 : (int?)null);
                 HideStatus();
                 return true;
             }
@@ -115,10 +115,10 @@ namespace WELTELIO.ChinaUnicomInventory.Service
         /// <summary>
         /// Exports as above and gives the file's path, or null when the export failed.
         /// </summary>
-        public string Export(int scheme, string fielName)
+        public string Export(int scheme, string fileName)
         {
             string filePath;
-            Export(scheme, fielName, out filePath);
+            Export(scheme, fileName, out filePath);
             return filePath;
         }
     }
